@@ -11,6 +11,11 @@ namespace SmoObjectHierarchy.Tests
             return form.Controls.OfType<TreeView>().Single();
         }
 
+        private static Button ButtonWithText(Form form, string text)
+        {
+            return form.Controls.OfType<Button>().Single(b => b.Text == text);
+        }
+
         private static TreeNode Child(TreeNode parent, string text)
         {
             return parent.Nodes.Cast<TreeNode>().Single(n => n.Text == text);
@@ -59,8 +64,8 @@ namespace SmoObjectHierarchy.Tests
                 Application.DoEvents();
                 TreeView tree = Tree(form);
                 TreeNode server = tree.Nodes[0];
-                Button expand = form.Controls.OfType<Button>().Single(b => b.Text == "Expand All");
-                Button collapse = form.Controls.OfType<Button>().Single(b => b.Text == "Collapse All");
+                Button expand = ButtonWithText(form, "Expand All");
+                Button collapse = ButtonWithText(form, "Collapse All");
 
                 collapse.PerformClick();
                 Assert.False(server.IsExpanded);
@@ -80,7 +85,7 @@ namespace SmoObjectHierarchy.Tests
                 form.Size = new System.Drawing.Size(form.Width + 200, form.Height + 150);
                 Application.DoEvents();
                 TreeView tree = Tree(form);
-                Button expand = form.Controls.OfType<Button>().Single(b => b.Text == "Expand All");
+                Button expand = ButtonWithText(form, "Expand All");
                 Assert.Equal(form.ClientSize.Width, tree.Width);
                 Assert.Equal(0, tree.Top);
                 Assert.Equal(expand.Top, tree.Bottom);
